@@ -277,10 +277,10 @@ namespace HtmlEditor
             this.ClientSize = new System.Drawing.Size(404, 307);
             this.Controls.Add(this.DHTMLEditControl);
             this.Controls.Add(this.htmlhighlight);
-            this.DockableAreas = WeifenLuo.WinFormsUI.DockAreas.Document;
+            this.DockAreas = WeifenLuo.WinFormsUI.Docking.DockAreas.Document;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "HtmlDocument";
-            this.ShowHint = WeifenLuo.WinFormsUI.DockState.Document;
+            this.ShowHint = WeifenLuo.WinFormsUI.Docking.DockState.Document;
             this.TabText = "Document1";
             this.Text = "Document";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HtmlDocument_FormClosing);

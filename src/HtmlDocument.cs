@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WeifenLuo.WinFormsUI;
+using WeifenLuo.WinFormsUI.Docking;
 using DHTMLEDLib;
 using System.Drawing.Design;
 using System.Drawing;
@@ -526,7 +526,9 @@ namespace HtmlEditor
 
         public void InsertBreak()
         {
-
+            IHTMLTxtRange range = HTMLEditor.DOM.selection.createRange() as IHTMLTxtRange;
+            if (range != null)
+                range.pasteHTML("<br>");
         }
 
         #region View Menu Options
