@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -394,24 +393,6 @@ namespace HtmlEditor.Tests
                 Assert.Same(paragraph, doc.GetElementUnderCaret());
                 doc.HTMLEditor.DOM.Select("None", image);
                 Assert.Same(image, doc.GetElementUnderCaret());
-            }
-        }
-
-        [Fact]
-        public void ElementPropertiesLeaveOutEventHandlersAndShowNullAsEmpty()
-        {
-            using (MainForm main = Ui.Start())
-            {
-                HtmlDocument doc = Ui.Document(main, 0);
-                HTMLElement element = new HTMLElement("A");
-                element.Attributes.Add(new HTMLDOMAttribute("href", "x.html"));
-                element.Attributes.Add(new HTMLDOMAttribute("onclick", "go()"));
-                element.Attributes.Add(new HTMLDOMAttribute("title", null));
-                Dictionary<string, string> props = doc.GetElementProps(element);
-                Assert.Equal(2, props.Count);
-                Assert.Equal("x.html", props["href"]);
-                Assert.Equal("", props["title"]);
-                Assert.Empty(doc.GetElementProps(null));
             }
         }
     }

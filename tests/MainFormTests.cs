@@ -60,7 +60,7 @@ namespace HtmlEditor.Tests
         }
 
         [Fact]
-        public void DisplayChangedShowsTheElementUnderTheCaretInThePropertyWindow()
+        public void DisplayChangedShowsTheElementsAttributesButNoEventHandlersInThePropertyWindow()
         {
             using (MainForm main = Ui.Start())
             {
@@ -68,11 +68,17 @@ namespace HtmlEditor.Tests
                 HTMLElement element = new HTMLElement("IMG");
                 element.Attributes.Add(new HTMLDOMAttribute("src", "a.png"));
                 element.Attributes.Add(new HTMLDOMAttribute("onload", "f()"));
+                element.Attributes.Add(new HTMLDOMAttribute("alt", null));
                 doc.HTMLEditor.DOM.Select("Control", element);
                 ListView list = (ListView)doc.PropertyWindow.Controls["listProperties"];
-                Assert.Equal(1, list.Items.Count);
+                Assert.Equal(2, list.Items.Count);
                 Assert.Equal("src", list.Items[0].SubItems[0].Text);
                 Assert.Equal("a.png", list.Items[0].SubItems[1].Text);
+                Assert.Equal("alt", list.Items[1].SubItems[0].Text);
+                Assert.Equal("", list.Items[1].SubItems[1].Text);
+
+                doc.HTMLEditor.DOM.Select("Text", null);
+                Assert.Equal(0, list.Items.Count);
             }
         }
     }
