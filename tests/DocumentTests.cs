@@ -101,8 +101,7 @@ namespace HtmlEditor.Tests
                 HtmlDocument doc = Ui.Document(main, 0);
                 doc.Undo(); doc.Redo(); doc.Cut(); doc.Copy(); doc.Paste(); doc.SelectAll();
                 string[] names = { "Undo", "Redo", "Cut", "Copy", "Paste", "SelectAll" };
-                for (int i = 0; i < names.Length; i++)
-                    Assert.Equal(new object[] { names[i], false, null }, doc.HTMLEditor.Commands[i]);
+                Ui.AssertReceived(doc, names);
 
                 doc.HTMLEditor.DocumentHTML = "<p>source</p>";
                 doc.TogleSourceCode();
@@ -155,8 +154,7 @@ namespace HtmlEditor.Tests
                 doc.Indent(); doc.Outdent(); doc.TogleInsertUnorderedList(); doc.TogleInsertOrderedList();
                 string[] names = { "JustifyLeft", "JustifyCenter", "JustifyRight", "JustifyFull", "JustifyNone",
                     "Indent", "Outdent", "InsertUnorderedList", "InsertOrderedList" };
-                for (int i = 0; i < names.Length; i++)
-                    Assert.Equal(new object[] { names[i], false, null }, doc.HTMLEditor.Commands[i]);
+                Ui.AssertReceived(doc, names);
             }
         }
 
@@ -195,8 +193,7 @@ namespace HtmlEditor.Tests
                     "InsertInputButton", "InsertInputCheckbox", "InsertInputFileUpload", "InsertInputHidden",
                     "InsertInputImage", "InsertInputPassword", "InsertInputRadio", "InsertInputReset",
                     "InsertInputSubmit", "InsertInputText", "InsertSelectDropdown", "InsertSelectListbox", "InsertTextArea" };
-                for (int i = 0; i < names.Length; i++)
-                    Assert.Equal(new object[] { names[i], false, null }, doc.HTMLEditor.Commands[i]);
+                Ui.AssertReceived(doc, names);
             }
         }
 
@@ -243,8 +240,7 @@ namespace HtmlEditor.Tests
                 DHTMLEDITCMDID[] ids = { DHTMLEDITCMDID.DECMD_INSERTROW, DHTMLEDITCMDID.DECMD_INSERTCOL,
                     DHTMLEDITCMDID.DECMD_INSERTCELL, DHTMLEDITCMDID.DECMD_DELETEROWS, DHTMLEDITCMDID.DECMD_DELETECOLS,
                     DHTMLEDITCMDID.DECMD_DELETECELLS, DHTMLEDITCMDID.DECMD_SPLITCELL, DHTMLEDITCMDID.DECMD_MERGECELLS };
-                for (int i = 0; i < ids.Length; i++)
-                    Assert.Equal(new object[] { ids[i], false, null }, doc.HTMLEditor.Commands[i]);
+                Ui.AssertReceived(doc, ids);
 
                 doc.HTMLEditor.Statuses[DHTMLEDITCMDID.DECMD_INSERTROW] = DHTMLEDITCMDF.DECMDF_DISABLED;
                 doc.HTMLEditor.Statuses[DHTMLEDITCMDID.DECMD_INSERTTABLE] = DHTMLEDITCMDF.DECMDF_DISABLED;
@@ -266,8 +262,7 @@ namespace HtmlEditor.Tests
                 DHTMLEDITCMDID[] ids = { DHTMLEDITCMDID.DECMD_MAKE_ABSOLUTE, DHTMLEDITCMDID.DECMD_BRING_FORWARD,
                     DHTMLEDITCMDID.DECMD_SEND_BACKWARD, DHTMLEDITCMDID.DECMD_BRING_TO_FRONT, DHTMLEDITCMDID.DECMD_SEND_TO_BACK,
                     DHTMLEDITCMDID.DECMD_BRING_ABOVE_TEXT, DHTMLEDITCMDID.DECMD_SEND_BELOW_TEXT };
-                for (int i = 0; i < ids.Length; i++)
-                    Assert.Equal(new object[] { ids[i], false, null }, doc.HTMLEditor.Commands[i]);
+                Ui.AssertReceived(doc, ids);
             }
         }
 

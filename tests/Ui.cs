@@ -38,6 +38,13 @@ namespace HtmlEditor.Tests
             return document.HTMLEditor.Commands[document.HTMLEditor.Commands.Count - 1];
         }
 
+        /// <summary>The document's engine received these commands first, each without UI or value.</summary>
+        public static void AssertReceived(HtmlDocument document, Array commands)
+        {
+            for (int i = 0; i < commands.Length; i++)
+                Assert.Equal(new object[] { commands.GetValue(i), false, null }, document.HTMLEditor.Commands[i]);
+        }
+
         public static ToolStripMenuItem Item(ToolStripItemCollection items, string text)
         {
             foreach (ToolStripItem item in items)
