@@ -363,6 +363,7 @@ namespace HtmlEditor
                 ExecCommand(DHTMLEDITCMDID.DECMD_INSERTTABLE,
                             OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref param);
             }
+            f.Dispose();
         }
 
         public void InsertRows()
