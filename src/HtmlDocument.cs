@@ -1091,7 +1091,7 @@ namespace HtmlEditor
         public Dictionary<string, string> GetElementProps(IHTMLDOMNode element)
         {
             // A null element yields an empty dictionary rather than null.
-            Dictionary<string, string> foo = new Dictionary<string, string>();
+            Dictionary<string, string> properties = new Dictionary<string, string>();
             if (element != null)
             {
                 IHTMLAttributeCollection attributeCollection = element.attributes as IHTMLAttributeCollection;
@@ -1106,14 +1106,14 @@ namespace HtmlEditor
                         // A null attribute value is stored as an empty string. Dictionary.Add
                         // throws if the same name is added twice.
                         if (attr.nodeValue != null)
-                            foo.Add(attr.nodeName, attr.nodeValue.ToString());
+                            properties.Add(attr.nodeName, attr.nodeValue.ToString());
                         else
-                            foo.Add(attr.nodeName, "");
+                            properties.Add(attr.nodeName, "");
                     }
                 }
             }
 
-            return foo;
+            return properties;
         }
 
         /// <summary>
