@@ -808,7 +808,7 @@ namespace HtmlEditor
             return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
         }
 
-        public bool QueryStatusBringBelowText()
+        public bool QueryStatusSendBelowText()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_SEND_BELOW_TEXT);
             return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;

@@ -206,7 +206,7 @@ namespace HtmlEditor
             enabledBy.Add(Item(menuArrange, "Bring to Fron&t", delegate(HtmlDocument d) { d.BringToFront(); }), delegate(HtmlDocument d) { return d.QueryStatusBringToFront(); });
             enabledBy.Add(Item(menuArrange, "Send to Bac&k", delegate(HtmlDocument d) { d.SendToBack(); }), delegate(HtmlDocument d) { return d.QueryStatusSendToBack(); });
             enabledBy.Add(Item(menuArrange, "Bring A&bove Text", delegate(HtmlDocument d) { d.BringAboveText(); }), delegate(HtmlDocument d) { return d.QueryStatusBringAboveText(); });
-            enabledBy.Add(Item(menuArrange, "Send Below Te&xt", delegate(HtmlDocument d) { d.SendBelowText(); }), delegate(HtmlDocument d) { return d.QueryStatusBringBelowText(); });
+            enabledBy.Add(Item(menuArrange, "Send Below Te&xt", delegate(HtmlDocument d) { d.SendBelowText(); }), delegate(HtmlDocument d) { return d.QueryStatusSendBelowText(); });
         }
     }
 }
