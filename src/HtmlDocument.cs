@@ -733,85 +733,85 @@ namespace HtmlEditor
         public bool QueryStatusTable()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_INSERTTABLE);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusInsertRows()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_INSERTROW);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusInsertCols()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_INSERTCOL);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusDelRows()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_DELETEROWS);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusDelCols()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_DELETECOLS);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusSplitCells()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_SPLITCELL);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusMergeCells()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_MERGECELLS);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusPositionAbsolute()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_MAKE_ABSOLUTE);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusBringForward()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_BRING_FORWARD);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusSendBackward()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_SEND_BACKWARD);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusBringToFront()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_BRING_TO_FRONT);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusSendToBack()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_SEND_TO_BACK);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusBringAboveText()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_BRING_ABOVE_TEXT);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
 
         public bool QueryStatusSendBelowText()
         {
             DHTMLEDITCMDF flag = DHTMLEditControl.QueryStatus(DHTMLEDITCMDID.DECMD_SEND_BELOW_TEXT);
-            return flag == DHTMLEDITCMDF.DECMDF_ENABLED ? true : false;
+            return flag == DHTMLEDITCMDF.DECMDF_ENABLED;
         }
         #endregion
 
